@@ -22,6 +22,5 @@ class Program
         };
         grid.DataBind();
         grid.RenderControl(writer);
-        writer.Flush();
     }
 }

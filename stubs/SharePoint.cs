@@ -31,8 +31,8 @@ namespace Microsoft.SharePoint.WebControls
 
         protected override void OnRowCreated(GridViewRowEventArgs e)
         {
-            SPGridViewRow row = e.Row as SPGridViewRow;
-            if (this.AllowGrouping && row != null && row.RowType == DataControlRowType.DataRow)
+            SPGridViewRow row = (SPGridViewRow)e.Row;
+            if (this.AllowGrouping && row.RowType == DataControlRowType.DataRow)
             {
                 object value = DataBinder.GetPropertyValue(row.DataItem, this.GroupField);
                 if (row.RowIndex == 0 || !Equals(value, this.lastGroupValue))
